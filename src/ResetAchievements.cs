@@ -1,0 +1,21 @@
+using UnityEngine;
+ 
+public class ResetAchievements : MonoBehaviour
+{
+	// Use this for initialization
+	void Start ()
+	{
+		// Deactivates its own GameObject as soon as the scene starts running.
+		gameObject.SetActive(false);
+	}
+
+	public void ResetAchievements_Now()
+	{
+
+	}
+
+	void OnReset(bool b)
+	{
+		Debug.Log("Achievements reset"+(b?"true":"false"));
+	}
+}
