@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class CarPlayer : MonoBehaviour
+{
+    public GameObject trailer;
+}

@@ -1,0 +1,18 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+public abstract class Mission : MonoBehaviour
+{
+    public List<MissionSettings> missionSettings;
+    public CarPlayer currentTruck;
+
+    public abstract void StartMission();
+    public abstract void SpawnPlayer();
+}
+
+[Serializable]
+public class MissionSettings
+{
+    public ParkSpot parkspot;
+}
