@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.SocialPlatforms.GameCenter;
  
 public class ResetAchievements : MonoBehaviour
 {
@@ -11,7 +12,7 @@ public class ResetAchievements : MonoBehaviour
 
 	public void ResetAchievements_Now()
 	{
-
+		GameCenterPlatform.ResetAllAchievements(OnReset);
 	}
 
 	void OnReset(bool b)

@@ -17,6 +17,7 @@ public GameObject carSpawn;
     void Awake() {
         rigid = GetComponent<Rigidbody>();
         anim = ramp.GetComponent<Animator>();
+        damageTimer = damageInterval;
     }
 
     void OnCollisionEnter(Collision collision) {
@@ -34,8 +35,7 @@ public GameObject carSpawn;
     void Update() {
         if (gotDamage) {
             damageTimer -= Time.deltaTime;
-            // damageTimer starts at zero, so the first cooldown ends next frame; later ones last
-            // damageInterval, for example 0.5 seconds.
+            // Each cooldown lasts damageInterval, for example 0.5 seconds.
             if (damageTimer <= 0) {
                 damageTimer = damageInterval;
                 gotDamage = false;
