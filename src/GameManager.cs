@@ -35,8 +35,7 @@ public class GameManager : Singleton<GameManager>
     public void NextObjective()
     {
         currentMissions.missionSettings[objective].parkspot.gameObject.SetActive(false);
-        objective++;
-        if (objective < currentMissions.missionSettings.Count)
+        if (++objective < currentMissions.missionSettings.Count)
         {
             currentMissions.missionSettings[objective].parkspot.gameObject.SetActive(true);
         }

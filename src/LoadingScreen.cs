@@ -15,10 +15,7 @@ namespace WelbeVel
 
         void OnSceneLoaded(Scene scene, LoadSceneMode mode)
         {
-            if (onSceneChanged != null)
-            {
-                onSceneChanged(scene.name);
-            }
+            onSceneChanged?.Invoke(scene.name);
         }
     }
 }

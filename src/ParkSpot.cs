@@ -2,9 +2,7 @@ using UnityEngine;
 
 public class ParkSpot : MonoBehaviour
 {
-    /// <summary>
-    /// A vehicle standing in the spot completes the objective.
-    /// </summary>
+    // A vehicle standing in the spot completes the objective.
     protected virtual void OnTriggerStay(Collider other)
     {
         if (other.tag == "Car")

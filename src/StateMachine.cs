@@ -1,8 +1,5 @@
 using System.Reflection;
 
-/// <summary>
-/// Runs the owner's Begin_, Update_ and End_ methods of the current state, found by name.
-/// </summary>
 public class StateMachine<T>
 {
     public T currentState;

@@ -1,5 +1,4 @@
-// Stand-in for the parts of the Unity engine that the scripts use beyond UnityEngine itself: scene
-// loading, UI, events, analytics and Game Center. It does not run here.
+// Stand-in for the Unity engine's scene, UI, event, analytics and Game Center parts.
 using System;
 using System.Collections.Generic;
 
@@ -13,10 +12,9 @@ namespace UnityEngine.SceneManagement
 
     public enum LoadSceneMode { Single }
 
-    // Progress rises over frames and holds at 0.9 while allowSceneActivation is false.
     public static class SceneManager
     {
-        static List<AsyncOperation> loads = new List<AsyncOperation>();
+        static List<AsyncOperation> loads = new();
         public static event Events.UnityAction<Scene, LoadSceneMode> sceneLoaded;
 
         public static AsyncOperation LoadSceneAsync(int sceneBuildIndex)
@@ -35,7 +33,6 @@ namespace UnityEngine.SceneManagement
                 {
                     loads.Remove(load);
                     load.progress = 1;
-                    load.isDone = true;
                     sceneLoaded?.Invoke(load.scene, LoadSceneMode.Single);
                 }
             }
@@ -54,7 +51,7 @@ namespace UnityEngine.UI
     public class Slider : MonoBehaviour
     {
         float current;
-        public Events.UnityEvent<float> onValueChanged = new Events.UnityEvent<float>();
+        public Events.UnityEvent<float> onValueChanged = new();
 
         public float value
         {
@@ -95,21 +92,21 @@ namespace UnityEngine.EventSystems
     public class PointerEventData { }
 }
 
-// There is no analytics service: each event is logged.
+// There is no analytics service: events are logged.
 namespace UnityEngine.Analytics
 {
     public enum Gender { Male, Female, Unknown }
 
     public static class Analytics
     {
-        public static void SetUserGender(Gender gender) => Debug.Log("Analytics gender: " + gender);
-        public static void SetUserBirthYear(int birthYear) => Debug.Log("Analytics birth year: " + birthYear);
-        public static void Transaction(string productId, decimal amount, string currency) => Debug.Log($"Analytics transaction: {productId} {amount} {currency}");
-        public static void CustomEvent(string customEventName, IDictionary<string, object> eventData) => Debug.Log($"Analytics event {customEventName}: {string.Join(", ", eventData)}");
+        public static void SetUserGender(Gender gender) => Debug.Log("Gender: " + gender);
+        public static void SetUserBirthYear(int birthYear) => Debug.Log("Birth year: " + birthYear);
+        public static void Transaction(string productId, decimal amount, string currency) => Debug.Log($"Transaction: {productId} {amount} {currency}");
+        public static void CustomEvent(string customEventName, IDictionary<string, object> eventData) => Debug.Log(customEventName + ": " + string.Join(", ", eventData));
     }
 }
 
-// There is no Game Center here and it holds no achievements: a reset is done at once.
+// There is no Game Center and it holds no achievements: a reset is done at once.
 namespace UnityEngine.SocialPlatforms.GameCenter
 {
     public class GameCenterPlatform
