@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -11,7 +10,7 @@ public abstract class Mission : MonoBehaviour
     public abstract void SpawnPlayer();
 }
 
-[Serializable]
+[System.Serializable]
 public class MissionSettings
 {
     public ParkSpot parkspot;

@@ -22,7 +22,7 @@ public class Timekeeper
     }
 }
 
-// Keeps a snapshot every interval; rewound, lerps between the two around its time back to the oldest.
+// Snapshots every interval; rewound, lerps back through them to the oldest.
 public abstract class Recorder<TSnapshot> : MonoBehaviour
 {
     const float interval = 0.5f;

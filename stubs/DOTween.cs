@@ -17,7 +17,7 @@ public class Tweener : MonoBehaviour
     Func<Action<float>> begin;
     Action<float> apply;
 
-    // Waits out the delay, then moves the target from its value of that moment to the end value.
+    // After the delay, moves the target from its value then to the end value.
     internal static Tweener Run<T>(float duration, Func<T> get, Action<T> set, T end, Func<T, T, float, T> lerp)
     {
         Tweener tween = new GameObject("[DOTween]").AddComponent<Tweener>();

@@ -1,5 +1,4 @@
-// Stand-in for the video-ad service: there is no ad network here, so the ad is logged as watched
-// to its end.
+// Stand-in for the video-ad service: there is no ad network, so the ad is logged as watched.
 using System;
 using UnityEngine;
 

@@ -6,6 +6,7 @@ using UnityEngine.UI;
 using WelbeVel;
 using WelbeVel.Menus;
 using Xunit;
+using static GameManager;
 using static Program;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -131,9 +132,10 @@ public class GameTests
         button.OnPointerClick(null);
         Assert.False(menu.activeSelf);
         Frames(3);
-        Assert.Equal(GameManager.GameState.GameRewind, Game.state.currentState);
+        Assert.Equal(GameState.GameRewind, Game.state.currentState);
         Frames(22);
-        Assert.Equal(GameManager.GameState.Game, Game.state.currentState);
+        Assert.Equal(GameState.Game, Game.state.currentState);
+        Assert.Equal(1, Chronos.Timekeeper.instance.Clock("Root").localTimeScale);
         Assert.Equal(3, Game.health);
         Assert.InRange(timer.time, 58, 59);
     }
