@@ -64,8 +64,7 @@ public static class ShortcutExtensions
         Tweener.Run(duration, () => target.position, v => target.position = v, endValue, Lerp);
 
     public static Tweener DOFade(this SpriteRenderer target, float endValue, float duration) =>
-        Tweener.Run(duration, () => target.color.a, v => target.color.a = v, endValue, Lerp);
+        Tweener.Run(duration, () => target.color.a, v => target.color.a = v, endValue, Mathf.Lerp);
 
     static Vector3 Lerp(Vector3 from, Vector3 to, float t) => from + (to - from) * t;
-    static float Lerp(float from, float to, float t) => from + (to - from) * t;
 }
