@@ -117,11 +117,10 @@ public static class Program
         Airplane plane = GameManager.instance.currentAirplane;
         Collider body = plane.GetComponent<Collider>();
         List<MissionSettings> spots = GameManager.instance.currentMissions.missionSettings;
-        GameObject arrows = GameHud.instance.airplaneControlls.GetComponent<ThrottleSlider>().TutorialArrows;
         Func<string> shown = () => "checkpoint shown: " + (spots.FindIndex(s => s.parkspot.gameObject.activeSelf) + 1);
-        WriteLine(shown() + ", arrows shown: " + arrows.activeSelf);
+        WriteLine(shown());
         GameHud.instance.airplaneControlls.GetComponent<Slider>().value = 0.5f;
-        WriteLine("Throttle: " + plane._inputThrottle + ", arrows shown: " + arrows.activeSelf);
+        WriteLine("Throttle: " + plane._inputThrottle);
         foreach (MissionSettings spot in spots)
         {
             Frames(20);

@@ -17,7 +17,10 @@ public class AirplaneCheckpoint : ParkSpot
 
     protected virtual void OnTriggerEnter(Collider other)
     {
-        GameManager.instance.NextObjective();
+        if (other.tag == "Airplane" && gameObject.activeSelf)
+        {
+            GameManager.instance.NextObjective();
+        }
     }
 
     protected virtual void Update()

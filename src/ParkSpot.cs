@@ -5,7 +5,7 @@ public class ParkSpot : MonoBehaviour
     // A vehicle standing in the spot completes the objective.
     protected virtual void OnTriggerStay(Collider other)
     {
-        if (other.tag == "Car")
+        if (other.tag == "Car" && gameObject.activeSelf)
         {
             GameManager.instance.NextObjective();
         }

@@ -22,7 +22,7 @@ public class StarPickup : MonoBehaviour
         startpos = transform.position;
         money.SetActive(false);
         star.SetActive(true);
-        // Starts an endless pulse that alternates between scale 1.2 and 1.
+        // Starts a pulse that alternates between scale 1.2 and 1.
         GrowShrink();
     }
 
@@ -46,11 +46,13 @@ public class StarPickup : MonoBehaviour
             isBig = !isBig;
             scale = 1.2f;
         }
-        // Each tween restarts the next from its OnComplete, so the pulse runs for as long as the
-        // tween completes.
+        // Each tween restarts the next from its OnComplete until the star is hidden.
         star.transform.DOScale(scale, animMoveTime).OnComplete(() =>
         {
-            GrowShrink();
+            if (star.activeSelf)
+            {
+                GrowShrink();
+            }
         });
     }
 	

@@ -10,7 +10,7 @@ public class TrailerSpawner : MonoBehaviour {
         GameObject spawnedTrailer=(GameObject) Instantiate(trailer, spawnPoint.position, this.transform.rotation);
        HingeJoint hinge= GetComponent<HingeJoint>();
         hinge.connectedBody = spawnedTrailer.GetComponent<Rigidbody>();
-        hinge.connectedAnchor = spawnPoint.position;
+        hinge.connectedAnchor = spawnedTrailer.transform.InverseTransformPoint(spawnPoint.position);
 		GetComponent<CarPlayer>().trailer=spawnedTrailer;
     }
 }

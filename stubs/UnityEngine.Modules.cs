@@ -95,7 +95,7 @@ namespace UnityEngine.EventSystems
 // There is no analytics service: events are logged.
 namespace UnityEngine.Analytics
 {
-    public enum Gender { Male, Female, Unknown }
+    public enum Gender { Female }
 
     public static class Analytics
     {
@@ -106,7 +106,7 @@ namespace UnityEngine.Analytics
     }
 }
 
-// There is no Game Center and it holds no achievements: a reset is done at once.
+// There is no Game Center: a reset is done at once.
 namespace UnityEngine.SocialPlatforms.GameCenter
 {
     public class GameCenterPlatform

@@ -69,7 +69,9 @@ public class GameTests
         Assert.True(spots[0].activeSelf && !spots[1].activeSelf && !spots[2].activeSelf);
         Assert.Equal("(0.00, 2.00, -5.00)", Camera.main.transform.position.ToString());
         Assert.True(Game.currentAirplane && GameHud.instance.airplaneControlls.activeSelf && !GameHud.instance.carControlls.activeSelf);
-        spots[0].SendMessage("OnTriggerEnter", null);
+        spots[0].SendMessage("OnTriggerEnter", Tagged("Airplane"));
+        spots[0].SendMessage("OnTriggerEnter", Tagged("Airplane"));
+        spots[1].SendMessage("OnTriggerEnter", Tagged("Wall"));
         Assert.True(!spots[0].activeSelf && spots[1].activeSelf);
         Frames(1);
         Assert.Equal("(0.00, -0.08, 1.00)", spots[1].transform.forward.ToString());
@@ -180,6 +182,7 @@ public class GameTests
         Assert.Equal("(0.00, 0.00, -4.00)", trailer.position.ToString());
         Assert.Equal(truck.transform.rotation, trailer.rotation);
         Assert.Same(trailer.GetComponent<Rigidbody>(), truck.GetComponent<HingeJoint>().connectedBody);
+        Assert.Equal(new Vector3(), truck.GetComponent<HingeJoint>().connectedAnchor);
     }
 
     [Fact]
